@@ -62,13 +62,13 @@ public class Program
         var routines = MonoBehaviour.routines.ToList(); MonoBehaviour.routines.Clear();
         foreach (var (e, t) in routines)
             if (t > 0.15f) MonoBehaviour.routines.Add((e, t - 0.1f));
-            else if (e.MoveNext()) MonoBehaviour.routines.Add((e, ((WaitForSeconds)e.Current).seconds));
+            else MonoBehaviour.Resume(e);
+        var triggers = Live<MonoBehaviour>().Where(m => m is trigger || m is menutriggerexit).ToList();
         foreach (var shape in Live<Collider2D>())
         {
             bool touch = Math.Abs(shape.transform.localScale.x) < 1;
             if (touch ? !inside.Add(shape.gameObject) : !inside.Remove(shape.gameObject)) continue;
-            foreach (var m in Live<MonoBehaviour>().Where(m => m is trigger || m is menutriggerexit))
-                Call(m, touch ? "OnTriggerEnter2D" : "OnTriggerExit2D", shape);
+            foreach (var m in triggers) Call(m, touch ? "OnTriggerEnter2D" : "OnTriggerExit2D", shape);
         }
         if (SceneManager.loading is string next) { SceneManager.loading = null; Load(next); }
     }

@@ -26,7 +26,8 @@ namespace UnityEngine
     public class MonoBehaviour : Component
     {
         public static List<(IEnumerator, float)> routines = new();
-        public void StartCoroutine(IEnumerator e) { if (e.MoveNext()) routines.Add((e, ((WaitForSeconds)e.Current).seconds)); }
+        public void StartCoroutine(IEnumerator e) => Resume(e);
+        public static void Resume(IEnumerator e) { if (e.MoveNext()) routines.Add((e, ((WaitForSeconds)e.Current).seconds)); }
     }
     public class Transform : Component { public Vector3 position, localScale = new Vector3(1, 1, 1); }
     public class Collider2D : Component { }
