@@ -80,7 +80,7 @@ public class Program
 
     public static List<T> Live<T>() => GameObject.live.Where(g => g.activeSelf).SelectMany(g => g.parts.OfType<T>()).ToList();
 
-    static string[] Tags = { "harom", "negy", "kor" };
+    public static string[] Tags = { "harom", "negy", "kor" };
     static T Add<T>(string name) where T : Component, new() => new GameObject(name).AddComponent<T>();
     static GameObject Prefab(string name) { var p = new GameObject(name); GameObject.live.Remove(p); return p; }
     static void Call(object c, string method, params object[] args) => c.GetType().GetMethod(method, (System.Reflection.BindingFlags)52)?.Invoke(c, args);

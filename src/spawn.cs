@@ -16,6 +16,7 @@ public class spawn : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
+        PlayerPrefs.SetFloat("score",pontok);
         StartCoroutine(spawning());
     }
 

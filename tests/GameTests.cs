@@ -37,7 +37,7 @@ public class GameTests
         Assert.Empty(Live<move>());
         Frame();
         var s = Assert.Single(Live<move>());
-        Assert.Contains(s.tag, new[] { "harom", "negy", "kor" });
+        Assert.Contains(s.tag, Tags);
         Run(20);
         Assert.Equal(2, Live<move>().Count);
     }
@@ -71,7 +71,7 @@ public class GameTests
     public void ButtonsShowOneSelector()
     {
         Load("SampleScene"); Click("negy");
-        Assert.Equal(new[] { "negy" }, new[] { "harom", "negy", "kor" }.Where(t => GameObject.Find(t) != null));
+        Assert.Equal(new[] { "negy" }, Tags.Where(t => GameObject.Find(t) != null));
     }
 
     [Fact]
@@ -92,6 +92,8 @@ public class GameTests
         PlayerPrefs.saved.Clear(); PlayerPrefs.SetFloat("high", 5);
         Load("SampleScene"); Reach(true); Reach(false); Frame();
         Assert.Equal(new[] { "Score: 1", "Highscore: 5" }, Texts());
+        Click("restart"); Reach(false); Frame();
+        Assert.Equal("Score: 0", Texts()[0]);
         Click("main"); Run(2);
         Assert.Equal(new[] { "Highscore: 5" }, Texts());
         Click("exit");
