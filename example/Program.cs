@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
@@ -61,7 +62,7 @@ public class Program
         }
         var routines = MonoBehaviour.routines.ToList(); MonoBehaviour.routines.Clear();
         foreach (var (e, t) in routines)
-            if (t > 0.15f) MonoBehaviour.routines.Add((e, t - 0.1f));
+            if (t > 0.15f) MonoBehaviour.routines.Add((e, t - Time.deltaTime));
             else MonoBehaviour.Resume(e);
         var triggers = Live<MonoBehaviour>().Where(m => m is trigger || m is menutriggerexit).ToList();
         foreach (var shape in Live<Collider2D>())
@@ -83,7 +84,7 @@ public class Program
     public static string[] Tags = { "harom", "negy", "kor" };
     static T Add<T>(string name) where T : Component, new() => new GameObject(name).AddComponent<T>();
     static GameObject Prefab(string name) { var p = new GameObject(name); GameObject.live.Remove(p); return p; }
-    static void Call(object c, string method, params object[] args) => c.GetType().GetMethod(method, (System.Reflection.BindingFlags)52)?.Invoke(c, args);
+    static void Call(object c, string method, params object[] args) => c.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic)?.Invoke(c, args);
 
     static spawn Spawner()
     {

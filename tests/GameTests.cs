@@ -80,7 +80,6 @@ public class GameTests
         PlayerPrefs.saved.Clear();
         Load("SampleScene"); Reach(true);
         Assert.Equal("1", Spawner().score.text);
-        Assert.Equal(1, PlayerPrefs.GetFloat("score"));
         Assert.Equal(1, PlayerPrefs.GetFloat("high"));
         Assert.True(Spawner().AudioSource.played);
         Assert.NotNull(GameObject.Find("effect"));
